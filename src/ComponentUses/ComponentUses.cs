@@ -113,6 +113,7 @@ namespace TestAnalyst
                     readStream = new StreamReader(receiveStream, Encoding.GetEncoding(myHttpWebResponse.CharacterSet));
                 }
                 string html = readStream.ReadToEnd();
+                scraped = html;
 
                 myHttpWebResponse.Close();
                 readStream.Close();
