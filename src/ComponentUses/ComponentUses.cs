@@ -145,6 +145,6 @@ namespace TestAnalyst
             return wordslist;
         }
 
-        private string[] SepareWords(string input) => input.Split(' ', ',', '.'); // NOTE: This doesnt break hyphen words on terms, or words separes by / like: hello/world (It keeps both words into one).
+        private string[] SepareWords(string input) => input.Split(' ', ',', '.', '\n', '\r', '\t'); // NOTE: This doesnt break hyphen words on terms, or words separes by / like: hello/world (It keeps both words into one).
     }
 }

@@ -54,7 +54,7 @@ namespace TextAnalyst
         [Fact]
         public void MostCommonWordsAreCountedWithoutTagsOrShortWords()
         {
-            string url = ServeOnce("<html><body><h1>Apple</h1> <p>apple banana, <b>apple</b> banana cherry an to</p></body></html>");
+            string url = ServeOnce("<html><body><h1>Apple</h1>\r\n<p>apple banana,\n\t<b>apple</b> banana cherry an to</p></body></html>");
 
             Form1 form = Search(url, true, false);
 
