@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -15,21 +16,25 @@ namespace TextAnalyst
         // Serves html to one request only, from 127.0.0.1 on a free port, then stops listening.
         static string ServeOnce(string html)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string url = "http://127.0.0.1:" + port + "/";
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Task.Run(() =>
             {
-                HttpListenerContext context = listener.GetContext();
-                context.Response.Close(Encoding.UTF8.GetBytes(html), false);
-                listener.Close();
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    var request = new StreamReader(stream);
+                    while (request.ReadLine() != "")
+                    {
+                    }
+                    byte[] body = Encoding.UTF8.GetBytes(html);
+                    byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(body, 0, body.Length);
+                }
+                listener.Stop();
             });
-            return url;
+            return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
         }
 
         static T Get<T>(Form1 form, string name) =>
