@@ -42,9 +42,9 @@ namespace TextAnalyst
                 RestartValues();
 
                 if (getMostCommonWords)
-                    listWords.Visible = true;
+                    buttonViewWords_Click(sender, e);
                 else if (getPalyndromes && !getMostCommonWords)
-                    listPalyndromes.Visible = true;
+                    buttonViewPalyndromes_Click(sender, e);
 
                 if (getMostCommonWords)
                 {

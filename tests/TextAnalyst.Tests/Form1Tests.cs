@@ -64,10 +64,11 @@ namespace TextAnalyst
             Form1 form = Search(url, true, false);
 
             Assert.Equal(new[] { "apple (3)", "banana (2)", "cherry (1)" }, Items(form, "listWords"));
+            Assert.Equal(0, form.Controls.GetChildIndex(Get<ListView>(form, "listWords")));
         }
 
         [Fact]
-        public void PalyndromesAndWordsComeFromOneFetchAndCommonWordsComesToFront()
+        public void PalyndromesAndWordsComeFromOneFetchAndPalyndromesComesToFront()
         {
             string url = ServeOnce("<html><body><p>never odd or even level</p></body></html>");
 
@@ -75,8 +76,8 @@ namespace TextAnalyst
 
             Assert.Equal(new[] { "neveroddoreven" }, Items(form, "listPalyndromes"));
             Assert.Contains("level (1)", Items(form, "listWords"));
-            Click(form, "buttonViewWords_Click");
-            Assert.Equal(0, form.Controls.GetChildIndex(Get<ListView>(form, "listWords")));
+            Click(form, "buttonViewPalyndromes_Click");
+            Assert.Equal(0, form.Controls.GetChildIndex(Get<ListView>(form, "listPalyndromes")));
         }
 
         [Fact]
