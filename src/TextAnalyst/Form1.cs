@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Windows.Forms;
 using TestAnalyst;
 
@@ -46,20 +47,27 @@ namespace TextAnalyst
                 else if (getPalyndromes && !getMostCommonWords)
                     buttonViewPalyndromes_Click(sender, e);
 
-                if (getMostCommonWords)
+                try
                 {
-                    Dictionary<string, int> commonWords = componentUses.GetMostCommonWords(url);
+                    if (getMostCommonWords)
+                    {
+                        Dictionary<string, int> commonWords = componentUses.GetMostCommonWords(url);
 
-                    foreach (KeyValuePair<string, int> word in commonWords)
-                        listWords.Items.Add(String.Format("{0} ({1})", word.Key, word.Value));
+                        foreach (KeyValuePair<string, int> word in commonWords)
+                            listWords.Items.Add(String.Format("{0} ({1})", word.Key, word.Value));
+                    }
+
+                    if (getPalyndromes)
+                    {
+                        List<string> palyndromes = componentUses.GetPalyndromes(url);
+
+                        foreach (string palyndrome in palyndromes)
+                            listPalyndromes.Items.Add(palyndrome ?? "");
+                    }
                 }
-
-                if (getPalyndromes)
+                catch (WebException ex)
                 {
-                    List<string> palyndromes = componentUses.GetPalyndromes(url);
-
-                    foreach (string palyndrome in palyndromes)
-                        listPalyndromes.Items.Add(palyndrome ?? "");
+                    label1.Text = "ERROR: " + ex.Message;
                 }
             }
         }

@@ -86,6 +86,7 @@ namespace TextAnalyst
             Assert.Equal("ERROR: \"https://\" is not a valid URL", Get<Label>(Search("", true, false), "label1").Text);
             Assert.Equal("ERROR: \"https://not a url\" is not a valid URL", Get<Label>(Search("not a url", true, false), "label1").Text);
             Assert.Equal("Choose something to do", Get<Label>(Search("http://127.0.0.1/", false, false), "label1").Text);
+            Assert.StartsWith("ERROR: ", Get<Label>(Search("http://127.0.0.1:1/", true, true), "label1").Text);
         }
     }
 }
