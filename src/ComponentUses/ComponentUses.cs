@@ -6,7 +6,7 @@ using System.Net;
 using HtmlAgilityPack;
 using System.IO;
 
-namespace TestAnalyst
+namespace TextAnalyst
 {
     internal class ComponentUses
     {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
-using TestAnalyst;
 
 namespace TextAnalyst
 {
