@@ -61,7 +61,7 @@ namespace TextAnalyst
                         List<string> palyndromes = componentUses.GetPalyndromes(url);
 
                         foreach (string palyndrome in palyndromes)
-                            listPalyndromes.Items.Add(palyndrome ?? "");
+                            listPalyndromes.Items.Add(palyndrome);
                     }
                 }
                 catch (WebException ex)
